@@ -1,0 +1,18 @@
+namespace TalvoVia
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // The message loop, and with it the application, ends when Form1 closes.
+            Application.Run(new Form1());
+        }
+    }
+}
