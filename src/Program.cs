@@ -11,8 +11,8 @@ namespace TalvoVia
             // To customize application configuration such as set high DPI settings or default font,
             // see https://aka.ms/applicationconfiguration.
             ApplicationConfiguration.Initialize();
-            // The message loop, and with it the application, ends when Form1 closes.
-            Application.Run(new Form1());
+            // The message loop, and with it the application, ends when DBSettingForm closes.
+            Application.Run(new DBSettingForm());
         }
     }
 }
