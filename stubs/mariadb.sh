@@ -3,7 +3,7 @@
 # data folder, on 127.0.0.1:3333 with database jhcisdb and root/123456 (the form's designer defaults).
 # Returns at once when that server already runs.
 set -e
-dir=${MARIADB_DIR:-/tmp/talvovia-mariadb}
+dir=/tmp/talvovia-mariadb
 command -v mariadbd >/dev/null || PATH=$PATH:/usr/sbin
 command -v mariadbd >/dev/null || { apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q mariadb-server; }
 mariadb-admin -h127.0.0.1 -P3333 ping >/dev/null 2>&1 && exit 0
